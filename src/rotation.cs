@@ -121,9 +121,8 @@ void Start () {
 				camrot = 0;
 			}
 		}
-		// The right arrow cycles 0 to 90 to 180 to 0, and 270 moves to 0. The "<= 0" test also
-		// catches negative values. Neither arrow leads to 270, so that view appears only if camrot
-		// starts there.
+		// The right arrow cycles 0 to 90 to 180 to 270 to 0. The "<= 0" test also
+		// catches negative values.
 		if(GUI.Button(new Rect(Screen.width /20 * 18 ,Screen.height/20 * 10,Screen.width /10 *1, Screen.height /30 *6), "", selectionr)){
 			if(camrot <= 0){
 				transform.rotation = Quaternion.Euler(12,90,0);
@@ -132,8 +131,8 @@ void Start () {
 				transform.rotation = Quaternion.Euler(12,180,0);
 				camrot = 180;
 			}else if(camrot == 180){
-				transform.rotation = Quaternion.Euler(12,0,0);
-				camrot = 0;
+				transform.rotation = Quaternion.Euler(12,270,0);
+				camrot = 270;
 			}else if(camrot == 270){
 				transform.rotation = Quaternion.Euler(12,0,0);
 				camrot = 0;

@@ -35,10 +35,11 @@ public class JobTests {
 	}
 
 	[Theory]
-	[InlineData ("click 1800 600", 90)]
-	[InlineData ("click 50 600", 180)]
-	public void GarageArrowsTurnTheView (string arrow, int yaw) {
-		var cam = Garage (arrow);
+	[InlineData (90, "click 1800 600")]
+	[InlineData (180, "click 50 600")]
+	[InlineData (270, "click 1800 600", "click 1800 600", "click 1800 600")]
+	public void GarageArrowsTurnTheView (int yaw, params string[] arrows) {
+		var cam = Garage (arrows);
 		Assert.Equal (yaw, cam.camrot);
 		Assert.Equal (Quaternion.Euler (12, yaw, 0), cam.transform.rotation);
 	}
