@@ -47,7 +47,7 @@ public class menuexplosionator : MonoBehaviour {
 				PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score") + 1);
 				Instantiate(explosion,this.transform.position,this.transform.rotation);
 				var ex = GameObject.Find("Exploder").GetComponent<ExploderObject>();
-				ex.Radius = 8;;
+				ex.Radius = 8;
 				ex.gameObject.SetActive (true);
 				ex.transform.position = transform.position;
 				ex.Explode();
